@@ -1,0 +1,605 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net.Http;
+using System.Runtime.Serialization;
+using System.Text;
+using System.Xml;
+using System.Xml.Serialization;
+using NovaCura.Connector.Generated.Rest.Model;
+using NovaCura.Flow.ApiConnector;
+using NovaCura.Flow.Connector.Rest;
+using NovaCura.Flow.Connector.Rest.Configuration;
+
+namespace NovaCura.Connector.Generated.Rest
+{
+	[DisplayName("ZensaRa Domain Server API - retrieving active users in team")]
+	[Description("")]
+	public class RestServiceConnector
+	{
+		protected IRestApi connector;
+		
+		public RestServiceConnector(IRestApi connector)
+		{
+			this.connector = connector;
+		}
+		
+		[DisplayName("Get auth token for user")]
+		[ApiMethod]
+		[HasSideEffects(true)]
+		[Description("")]
+		public GetAuthTokenForUserOutput GetAuthTokenForUser(
+			[ParameterDisplayName("domain")]
+			[PathParameter]
+			string parameter_domain, 
+			[ParameterDisplayName("login")]
+			NovaCura.Connector.Generated.Rest.Model.Model_LoginModel input0508E54615D24A39B4150566747A9AE6 = null)
+		{
+			StringBuilder query_sb = new StringBuilder();
+			// Operation arguments
+			List<Tuple<string,string>> headers = new List<Tuple<string,string>>();
+			List<Tuple<string,string>> content_headers = new List<Tuple<string,string>>();
+			List<Tuple<string,string>> custom_headers = new List<Tuple<string,string>>();
+			GetAuthTokenForUserContentHeaders contentHeaders = new GetAuthTokenForUserContentHeaders();
+			content_headers.Add(new Tuple<string, string>("Content-Type", contentHeaders.RCH_d5b4c4e14bd6499d8da0497d4414dd4f != null ? contentHeaders.RCH_d5b4c4e14bd6499d8da0497d4414dd4f.ToString() : String.Empty));
+			
+			
+			string path = "/api/v5/domains/{domain}/authenticate"
+;
+			path = path.Replace("{domain}", parameter_domain.ToString());
+			
+			List<OperationSecurityConfiguration> opSecurity = new List<OperationSecurityConfiguration>();
+			string op_security_xml = "PEFycmF5T2ZPcGVyYXRpb25TZWN1cml0eUNvbmZpZ3VyYXRpb24geG1sbnM9Imh0dHA6Ly9ub3ZhY3VyYS5zZS9jb25uZWN0b3IvcmVzdC8xLjEiIHhtbG5zOmk9Imh0dHA6Ly93d3cudzMub3JnLzIwMDEvWE1MU2NoZW1hLWluc3RhbmNlIi8+";
+			using (var ms = new MemoryStream(Convert.FromBase64String(op_security_xml)))
+			{
+				var serializer = new DataContractSerializer(typeof(List<OperationSecurityConfiguration>));
+				var reader = XmlReader.Create(new StreamReader(ms));
+				opSecurity = serializer.ReadObject(reader) as List<OperationSecurityConfiguration>;
+			}
+			
+			var request = new RestRequest() {
+				Url = path + query_sb.ToString(),
+				Headers = headers,
+				ContentHeaders = content_headers,
+				CustomHeaders = custom_headers,
+				OverrideResponseContentType = "",
+				ContentType = "application/json",
+				ContentEncoding = Encoding.GetEncoding(0xFDE9),
+				OperationSecurityConfigurations = opSecurity,
+			};
+			
+			request.XmlOptions = new XmlOptions()
+			{
+				UseXmlSerializer = false,
+				OmitXmlDeclaration = false,
+			};
+			var r = request;
+			
+			var _rr = new GetAuthTokenForUserOutput();
+			var content = input0508E54615D24A39B4150566747A9AE6;
+			var _responseMessage = connector.Post(r, content);
+			
+			
+			var exceptions = new List<Exception>();
+			
+			switch ((int)_responseMessage.StatusCode)
+			{
+				case 200:
+					try
+					{
+						_rr.Response_200 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Session>(r, _responseMessage);
+						exceptions.Clear();
+					}
+					catch (Exception ex)
+					{
+						exceptions.Add(ex);
+					}
+				break;
+				
+				case 401:
+					try
+					{
+						_rr.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
+						exceptions.Clear();
+					}
+					catch (Exception ex)
+					{
+						exceptions.Add(ex);
+					}
+				break;
+				
+			}
+			if (exceptions.Any())
+				throw new AggregateException("Failed to parse response", exceptions);
+			
+			_rr.HttpStatusCode = (int) _responseMessage.StatusCode;
+			_rr.ReasonPhrase = _responseMessage.ReasonPhrase;
+			_rr.AllHeaders = _responseMessage.Headers.ToString();
+			return _rr;
+		}
+		
+		[Description("")]
+		[HasSideEffects(true)]
+		[DisplayName("Invalidates the current user session")]
+		[ApiMethod]
+		public InvalidateCurrentSessionOutput InvalidateCurrentSession(
+			[ParameterDisplayName("domain")]
+			[PathParameter]
+			string parameter_domain, 
+			[ParameterDisplayName("Auth-Token")]
+			[HeaderParameter]
+			string parameter_Auth_Token)
+		{
+			StringBuilder query_sb = new StringBuilder();
+			// Operation arguments
+			List<Tuple<string,string>> headers = new List<Tuple<string,string>>();
+			List<Tuple<string,string>> content_headers = new List<Tuple<string,string>>();
+			List<Tuple<string,string>> custom_headers = new List<Tuple<string,string>>();
+			custom_headers.Add(new Tuple<string, string>("Auth-Token", parameter_Auth_Token.ToString()));
+			
+			string path = "/api/v5/domains/{domain}/unauthenticate"
+;
+			path = path.Replace("{domain}", parameter_domain.ToString());
+			
+			List<OperationSecurityConfiguration> opSecurity = new List<OperationSecurityConfiguration>();
+			string op_security_xml = "PEFycmF5T2ZPcGVyYXRpb25TZWN1cml0eUNvbmZpZ3VyYXRpb24geG1sbnM9Imh0dHA6Ly9ub3ZhY3VyYS5zZS9jb25uZWN0b3IvcmVzdC8xLjEiIHhtbG5zOmk9Imh0dHA6Ly93d3cudzMub3JnLzIwMDEvWE1MU2NoZW1hLWluc3RhbmNlIi8+";
+			using (var ms = new MemoryStream(Convert.FromBase64String(op_security_xml)))
+			{
+				var serializer = new DataContractSerializer(typeof(List<OperationSecurityConfiguration>));
+				var reader = XmlReader.Create(new StreamReader(ms));
+				opSecurity = serializer.ReadObject(reader) as List<OperationSecurityConfiguration>;
+			}
+			
+			var request = new RestRequest() {
+				Url = path + query_sb.ToString(),
+				Headers = headers,
+				ContentHeaders = content_headers,
+				CustomHeaders = custom_headers,
+				OverrideResponseContentType = "",
+				ContentType = "",
+				ContentEncoding = Encoding.GetEncoding(0xFDE9),
+				OperationSecurityConfigurations = opSecurity,
+			};
+			
+			request.XmlOptions = new XmlOptions()
+			{
+				UseXmlSerializer = false,
+				OmitXmlDeclaration = false,
+			};
+			var r = request;
+			
+			var _rr = new InvalidateCurrentSessionOutput();
+			object content = null;
+			var _responseMessage = connector.Post(r, content);
+			
+			
+			var exceptions = new List<Exception>();
+			
+			switch ((int)_responseMessage.StatusCode)
+			{
+				case 401:
+					try
+					{
+						_rr.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
+						exceptions.Clear();
+					}
+					catch (Exception ex)
+					{
+						exceptions.Add(ex);
+					}
+				break;
+				
+			}
+			if (exceptions.Any())
+				throw new AggregateException("Failed to parse response", exceptions);
+			
+			_rr.HttpStatusCode = (int) _responseMessage.StatusCode;
+			_rr.ReasonPhrase = _responseMessage.ReasonPhrase;
+			_rr.AllHeaders = _responseMessage.Headers.ToString();
+			return _rr;
+		}
+		
+		[DisplayName("List all teams on domain")]
+		[Description("")]
+		[HasSideEffects(true)]
+		[ApiMethod]
+		public ListAllTeamsOnDomainOutput ListAllTeamsOnDomain(
+			[ParameterDisplayName("domain")]
+			[PathParameter]
+			string parameter_domain, 
+			[ParameterDisplayName("Auth-Token")]
+			[HeaderParameter]
+			string parameter_Auth_Token)
+		{
+			StringBuilder query_sb = new StringBuilder();
+			// Operation arguments
+			List<Tuple<string,string>> headers = new List<Tuple<string,string>>();
+			List<Tuple<string,string>> content_headers = new List<Tuple<string,string>>();
+			List<Tuple<string,string>> custom_headers = new List<Tuple<string,string>>();
+			ListAllTeamsOnDomainHeaders headersLibrary = new ListAllTeamsOnDomainHeaders();
+			headers.Add(new Tuple<string, string>("Accept", headersLibrary.RCH_1b2be64633aa4397a2ed1982355a2b09 != null ? headersLibrary.RCH_1b2be64633aa4397a2ed1982355a2b09.ToString() : String.Empty));
+			custom_headers.Add(new Tuple<string, string>("Auth-Token", parameter_Auth_Token.ToString()));
+			
+			string path = "/api/v5/domains/{domain}/teams"
+;
+			path = path.Replace("{domain}", parameter_domain.ToString());
+			
+			List<OperationSecurityConfiguration> opSecurity = new List<OperationSecurityConfiguration>();
+			string op_security_xml = "PEFycmF5T2ZPcGVyYXRpb25TZWN1cml0eUNvbmZpZ3VyYXRpb24geG1sbnM9Imh0dHA6Ly9ub3ZhY3VyYS5zZS9jb25uZWN0b3IvcmVzdC8xLjEiIHhtbG5zOmk9Imh0dHA6Ly93d3cudzMub3JnLzIwMDEvWE1MU2NoZW1hLWluc3RhbmNlIi8+";
+			using (var ms = new MemoryStream(Convert.FromBase64String(op_security_xml)))
+			{
+				var serializer = new DataContractSerializer(typeof(List<OperationSecurityConfiguration>));
+				var reader = XmlReader.Create(new StreamReader(ms));
+				opSecurity = serializer.ReadObject(reader) as List<OperationSecurityConfiguration>;
+			}
+			
+			var request = new RestRequest() {
+				Url = path + query_sb.ToString(),
+				Headers = headers,
+				ContentHeaders = content_headers,
+				CustomHeaders = custom_headers,
+				OverrideResponseContentType = "",
+				ContentType = "",
+				ContentEncoding = Encoding.GetEncoding(0xFDE9),
+				OperationSecurityConfigurations = opSecurity,
+			};
+			
+			request.XmlOptions = new XmlOptions()
+			{
+				UseXmlSerializer = false,
+				OmitXmlDeclaration = false,
+			};
+			var r = request;
+			
+			var _rr = new ListAllTeamsOnDomainOutput();
+			var _responseMessage = connector.Get(r);
+			
+			
+			var exceptions = new List<Exception>();
+			
+			switch ((int)_responseMessage.StatusCode)
+			{
+				case 200:
+					try
+					{
+						_rr.Response_200 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Team[]>(r, _responseMessage);
+						exceptions.Clear();
+					}
+					catch (Exception ex)
+					{
+						exceptions.Add(ex);
+					}
+				break;
+				
+				case 401:
+					try
+					{
+						_rr.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
+						exceptions.Clear();
+					}
+					catch (Exception ex)
+					{
+						exceptions.Add(ex);
+					}
+				break;
+				
+			}
+			if (exceptions.Any())
+				throw new AggregateException("Failed to parse response", exceptions);
+			
+			_rr.HttpStatusCode = (int) _responseMessage.StatusCode;
+			_rr.ReasonPhrase = _responseMessage.ReasonPhrase;
+			_rr.AllHeaders = _responseMessage.Headers.ToString();
+			return _rr;
+		}
+		
+		[ApiMethod]
+		[DisplayName("List all teams that user is member of")]
+		[HasSideEffects(true)]
+		[Description("")]
+		public ListAllTeamsForUserOutput ListAllTeamsForUser(
+			[ParameterDisplayName("domain")]
+			[PathParameter]
+			string parameter_domain, 
+			[ParameterDisplayName("user")]
+			[PathParameter]
+			string parameter_user, 
+			[ParameterDisplayName("Auth-Token")]
+			[HeaderParameter]
+			string parameter_Auth_Token)
+		{
+			StringBuilder query_sb = new StringBuilder();
+			// Operation arguments
+			List<Tuple<string,string>> headers = new List<Tuple<string,string>>();
+			List<Tuple<string,string>> content_headers = new List<Tuple<string,string>>();
+			List<Tuple<string,string>> custom_headers = new List<Tuple<string,string>>();
+			custom_headers.Add(new Tuple<string, string>("Auth-Token", parameter_Auth_Token.ToString()));
+			
+			string path = "/api/v5/domains/{domain}/users/{user}/teams"
+;
+			path = path.Replace("{domain}", parameter_domain.ToString());
+			path = path.Replace("{user}", parameter_user.ToString());
+			
+			List<OperationSecurityConfiguration> opSecurity = new List<OperationSecurityConfiguration>();
+			string op_security_xml = "PEFycmF5T2ZPcGVyYXRpb25TZWN1cml0eUNvbmZpZ3VyYXRpb24geG1sbnM9Imh0dHA6Ly9ub3ZhY3VyYS5zZS9jb25uZWN0b3IvcmVzdC8xLjEiIHhtbG5zOmk9Imh0dHA6Ly93d3cudzMub3JnLzIwMDEvWE1MU2NoZW1hLWluc3RhbmNlIi8+";
+			using (var ms = new MemoryStream(Convert.FromBase64String(op_security_xml)))
+			{
+				var serializer = new DataContractSerializer(typeof(List<OperationSecurityConfiguration>));
+				var reader = XmlReader.Create(new StreamReader(ms));
+				opSecurity = serializer.ReadObject(reader) as List<OperationSecurityConfiguration>;
+			}
+			
+			var request = new RestRequest() {
+				Url = path + query_sb.ToString(),
+				Headers = headers,
+				ContentHeaders = content_headers,
+				CustomHeaders = custom_headers,
+				OverrideResponseContentType = "",
+				ContentType = "",
+				ContentEncoding = Encoding.GetEncoding(0xFDE9),
+				OperationSecurityConfigurations = opSecurity,
+			};
+			
+			request.XmlOptions = new XmlOptions()
+			{
+				UseXmlSerializer = false,
+				OmitXmlDeclaration = false,
+			};
+			var r = request;
+			
+			var _rr = new ListAllTeamsForUserOutput();
+			var _responseMessage = connector.Get(r);
+			
+			
+			var exceptions = new List<Exception>();
+			
+			switch ((int)_responseMessage.StatusCode)
+			{
+				case 200:
+					try
+					{
+						_rr.Response_200 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Team[]>(r, _responseMessage);
+						exceptions.Clear();
+					}
+					catch (Exception ex)
+					{
+						exceptions.Add(ex);
+					}
+				break;
+				
+				case 401:
+					try
+					{
+						_rr.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
+						exceptions.Clear();
+					}
+					catch (Exception ex)
+					{
+						exceptions.Add(ex);
+					}
+				break;
+				
+			}
+			if (exceptions.Any())
+				throw new AggregateException("Failed to parse response", exceptions);
+			
+			_rr.HttpStatusCode = (int) _responseMessage.StatusCode;
+			_rr.ReasonPhrase = _responseMessage.ReasonPhrase;
+			_rr.AllHeaders = _responseMessage.Headers.ToString();
+			return _rr;
+		}
+		
+		[Description("")]
+		[ApiMethod]
+		[HasSideEffects(true)]
+		[DisplayName("List all users in a team")]
+		public ListAllUsersInATeamOutput ListAllUsersInATeam(
+			[ParameterDisplayName("domain")]
+			[PathParameter]
+			string parameter_domain, 
+			[ParameterDisplayName("team")]
+			[PathParameter]
+			string parameter_team, 
+			[ParameterDisplayName("Auth-Token")]
+			[HeaderParameter]
+			string parameter_Auth_Token)
+		{
+			StringBuilder query_sb = new StringBuilder();
+			// Operation arguments
+			List<Tuple<string,string>> headers = new List<Tuple<string,string>>();
+			List<Tuple<string,string>> content_headers = new List<Tuple<string,string>>();
+			List<Tuple<string,string>> custom_headers = new List<Tuple<string,string>>();
+			custom_headers.Add(new Tuple<string, string>("Auth-Token", parameter_Auth_Token.ToString()));
+			
+			string path = "/api/v5/domains/{domain}/teams/{team}/users"
+;
+			path = path.Replace("{domain}", parameter_domain.ToString());
+			path = path.Replace("{team}", parameter_team.ToString());
+			
+			List<OperationSecurityConfiguration> opSecurity = new List<OperationSecurityConfiguration>();
+			string op_security_xml = "PEFycmF5T2ZPcGVyYXRpb25TZWN1cml0eUNvbmZpZ3VyYXRpb24geG1sbnM9Imh0dHA6Ly9ub3ZhY3VyYS5zZS9jb25uZWN0b3IvcmVzdC8xLjEiIHhtbG5zOmk9Imh0dHA6Ly93d3cudzMub3JnLzIwMDEvWE1MU2NoZW1hLWluc3RhbmNlIi8+";
+			using (var ms = new MemoryStream(Convert.FromBase64String(op_security_xml)))
+			{
+				var serializer = new DataContractSerializer(typeof(List<OperationSecurityConfiguration>));
+				var reader = XmlReader.Create(new StreamReader(ms));
+				opSecurity = serializer.ReadObject(reader) as List<OperationSecurityConfiguration>;
+			}
+			
+			var request = new RestRequest() {
+				Url = path + query_sb.ToString(),
+				Headers = headers,
+				ContentHeaders = content_headers,
+				CustomHeaders = custom_headers,
+				OverrideResponseContentType = "",
+				ContentType = "",
+				ContentEncoding = Encoding.GetEncoding(0xFDE9),
+				OperationSecurityConfigurations = opSecurity,
+			};
+			
+			request.XmlOptions = new XmlOptions()
+			{
+				UseXmlSerializer = false,
+				OmitXmlDeclaration = false,
+			};
+			var r = request;
+			
+			var _rr = new ListAllUsersInATeamOutput();
+			var _responseMessage = connector.Get(r);
+			
+			
+			var exceptions = new List<Exception>();
+			
+			switch ((int)_responseMessage.StatusCode)
+			{
+				case 200:
+					try
+					{
+						_rr.Response_200 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_User[]>(r, _responseMessage);
+						exceptions.Clear();
+					}
+					catch (Exception ex)
+					{
+						exceptions.Add(ex);
+					}
+				break;
+				
+				case 401:
+					try
+					{
+						_rr.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
+						exceptions.Clear();
+					}
+					catch (Exception ex)
+					{
+						exceptions.Add(ex);
+					}
+				break;
+				
+			}
+			if (exceptions.Any())
+				throw new AggregateException("Failed to parse response", exceptions);
+			
+			_rr.HttpStatusCode = (int) _responseMessage.StatusCode;
+			_rr.ReasonPhrase = _responseMessage.ReasonPhrase;
+			_rr.AllHeaders = _responseMessage.Headers.ToString();
+			return _rr;
+		}
+		
+		[ApiMethod]
+		[Description("")]
+		[HasSideEffects(true)]
+		[DisplayName("Search for a user by email")]
+		public SearchForUserByEmailOutput SearchForUserByEmail(
+			[ParameterDisplayName("email")]
+			[QueryParameter]
+			string parameter_email, 
+			[ParameterDisplayName("Auth-Token")]
+			[HeaderParameter]
+			string parameter_Auth_Token)
+		{
+			StringBuilder query_sb = new StringBuilder();
+			// Operation arguments
+			List<Tuple<string,string>> headers = new List<Tuple<string,string>>();
+			List<Tuple<string,string>> content_headers = new List<Tuple<string,string>>();
+			List<Tuple<string,string>> custom_headers = new List<Tuple<string,string>>();
+			custom_headers.Add(new Tuple<string, string>("Auth-Token", parameter_Auth_Token.ToString()));
+			
+			string path = "/api/v5/domains/users/search"
+;
+			query_sb.Append("?");
+			NameValueCollection queryCollection = connector.GetQueryStringCollection();
+			
+			if (parameter_email != null)
+			{
+				queryCollection.Add("email", parameter_email.ToString());
+			}
+			query_sb.Append(queryCollection.ToString());
+			bool query_flag = queryCollection.HasKeys();
+			
+			List<OperationSecurityConfiguration> opSecurity = new List<OperationSecurityConfiguration>();
+			string op_security_xml = "PEFycmF5T2ZPcGVyYXRpb25TZWN1cml0eUNvbmZpZ3VyYXRpb24geG1sbnM9Imh0dHA6Ly9ub3ZhY3VyYS5zZS9jb25uZWN0b3IvcmVzdC8xLjEiIHhtbG5zOmk9Imh0dHA6Ly93d3cudzMub3JnLzIwMDEvWE1MU2NoZW1hLWluc3RhbmNlIi8+";
+			using (var ms = new MemoryStream(Convert.FromBase64String(op_security_xml)))
+			{
+				var serializer = new DataContractSerializer(typeof(List<OperationSecurityConfiguration>));
+				var reader = XmlReader.Create(new StreamReader(ms));
+				opSecurity = serializer.ReadObject(reader) as List<OperationSecurityConfiguration>;
+			}
+			
+			var request = new RestRequest() {
+				Url = path + query_sb.ToString(),
+				Headers = headers,
+				ContentHeaders = content_headers,
+				CustomHeaders = custom_headers,
+				OverrideResponseContentType = "",
+				ContentType = "",
+				ContentEncoding = Encoding.GetEncoding(0xFDE9),
+				OperationSecurityConfigurations = opSecurity,
+			};
+			
+			request.XmlOptions = new XmlOptions()
+			{
+				UseXmlSerializer = false,
+				OmitXmlDeclaration = false,
+			};
+			var r = request;
+			
+			var _rr = new SearchForUserByEmailOutput();
+			var _responseMessage = connector.Get(r);
+			
+			
+			var exceptions = new List<Exception>();
+			
+			switch ((int)_responseMessage.StatusCode)
+			{
+				case 200:
+					try
+					{
+						_rr.Response_200 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_User>(r, _responseMessage);
+						exceptions.Clear();
+					}
+					catch (Exception ex)
+					{
+						exceptions.Add(ex);
+					}
+				break;
+				
+				case 401:
+					try
+					{
+						_rr.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
+						exceptions.Clear();
+					}
+					catch (Exception ex)
+					{
+						exceptions.Add(ex);
+					}
+				break;
+				
+				case 400:
+					try
+					{
+						_rr.Response_400 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
+						exceptions.Clear();
+					}
+					catch (Exception ex)
+					{
+						exceptions.Add(ex);
+					}
+				break;
+				
+			}
+			if (exceptions.Any())
+				throw new AggregateException("Failed to parse response", exceptions);
+			
+			_rr.HttpStatusCode = (int) _responseMessage.StatusCode;
+			_rr.ReasonPhrase = _responseMessage.ReasonPhrase;
+			_rr.AllHeaders = _responseMessage.Headers.ToString();
+			return _rr;
+		}
+		
+	}
+}
