@@ -15,12 +15,11 @@ namespace Example
 	{
 		public static int Main(string[] args)
 		{
-			var operation = args.Length < 2 ? null : typeof(RestServiceConnector).GetMethods()
-				.FirstOrDefault(m => m.Name == args[1] && m.GetCustomAttribute<ApiMethodAttribute>() != null);
+			var operations = typeof(RestServiceConnector).GetMethods().Where(m => m.GetCustomAttribute<ApiMethodAttribute>() != null).ToList();
+			var operation = args.Length < 2 ? null : operations.FirstOrDefault(m => m.Name == args[1]);
 			if (operation == null)
 			{
-				Console.Error.WriteLine("usage: BASEURL OPERATION [ARG...], where OPERATION is one of: " + string.Join(", ",
-					typeof(RestServiceConnector).GetMethods().Where(m => m.GetCustomAttribute<ApiMethodAttribute>() != null).Select(m => m.Name)));
+				Console.Error.WriteLine("usage: BASEURL OPERATION [ARG...], where OPERATION is one of: " + string.Join(", ", operations.Select(m => m.Name)));
 				return 2;
 			}
 			var connector = new RestServiceConnector(new RestApi(args[0]));

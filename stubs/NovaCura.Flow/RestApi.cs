@@ -58,7 +58,7 @@ namespace NovaCura.Flow.Connector.Rest
 
 		private static void AddHeaders(System.Net.Http.Headers.HttpHeaders target, List<Tuple<string, string>> headers)
 		{
-			foreach (var header in headers ?? new List<Tuple<string, string>>())
+			foreach (var header in headers)
 			{
 				target.Remove(header.Item1);
 				target.TryAddWithoutValidation(header.Item1, header.Item2);

@@ -38,7 +38,9 @@ namespace ZensaRaServer
 			Domain Find(string name) => data.domains.FirstOrDefault(d => d.name == name);
 			User ByEmail(string domain, string email) => Find(domain)?.users.FirstOrDefault(u => string.Equals(u.email, email, StringComparison.OrdinalIgnoreCase));
 			User Public(User user) => user with { password = null };
+			Team PublicTeam(Team team) => team with { members = null };
 			IResult Error(int code, string message) => Results.Json(new { code, message }, statusCode: code);
+			IResult Unauthorized() => Error(401, "Invalid or expired token");
 
 			// The live session of the request's Auth-Token, if it belongs to domain (any domain when null).
 			Session Authorized(HttpRequest request, string domain)
@@ -75,7 +77,7 @@ namespace ZensaRaServer
 				var session = Authorized(request, domain);
 				if (session == null)
 				{
-					return Error(401, "Invalid or expired token");
+					return Unauthorized();
 				}
 				sessions.TryRemove(session.token, out _);
 				return Results.NoContent();
@@ -83,27 +85,28 @@ namespace ZensaRaServer
 
 			app.MapGet("/api/v5/domains/{domain}/teams", (string domain, HttpRequest request) =>
 				Authorized(request, domain) == null
-					? Error(401, "Invalid or expired token")
-					: Results.Ok(Find(domain).teams.Select(t => t with { members = null })));
+					? Unauthorized()
+					: Results.Ok(Find(domain).teams.Select(PublicTeam)));
 
 			app.MapGet("/api/v5/domains/{domain}/users/{user}/teams", (string domain, int user, HttpRequest request) =>
 			{
 				if (Authorized(request, domain) == null)
 				{
-					return Error(401, "Invalid or expired token");
+					return Unauthorized();
 				}
-				if (!Find(domain).users.Any(u => u.id == user))
+				var found = Find(domain);
+				if (!found.users.Any(u => u.id == user))
 				{
 					return Error(404, "User not found");
 				}
-				return Results.Ok(Find(domain).teams.Where(t => t.members.Contains(user)).Select(t => t with { members = null }));
+				return Results.Ok(found.teams.Where(t => t.members.Contains(user)).Select(PublicTeam));
 			});
 
 			app.MapGet("/api/v5/domains/{domain}/teams/{team}/users", (string domain, int team, HttpRequest request) =>
 			{
 				if (Authorized(request, domain) == null)
 				{
-					return Error(401, "Invalid or expired token");
+					return Unauthorized();
 				}
 				var found = Find(domain).teams.FirstOrDefault(t => t.id == team);
 				if (found == null)
@@ -118,7 +121,7 @@ namespace ZensaRaServer
 				var session = Authorized(request, null);
 				if (session == null)
 				{
-					return Error(401, "Invalid or expired token");
+					return Unauthorized();
 				}
 				string email = request.Query["email"];
 				if (string.IsNullOrEmpty(email))
