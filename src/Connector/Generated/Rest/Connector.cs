@@ -37,7 +37,7 @@ namespace NovaCura.Connector.Generated.Rest
 			[PathParameter]
 			string parameter_domain, 
 			[ParameterDisplayName("login")]
-			NovaCura.Connector.Generated.Rest.Model.Model_LoginModel input0508E54615D24A39B4150566747A9AE6 = null)
+			NovaCura.Connector.Generated.Rest.Model.Model_LoginModel parameter_login = null)
 		{
 			StringBuilder query_sb = new StringBuilder();
 			// Operation arguments
@@ -45,7 +45,7 @@ namespace NovaCura.Connector.Generated.Rest
 			List<Tuple<string,string>> content_headers = new List<Tuple<string,string>>();
 			List<Tuple<string,string>> custom_headers = new List<Tuple<string,string>>();
 			GetAuthTokenForUserContentHeaders contentHeaders = new GetAuthTokenForUserContentHeaders();
-			content_headers.Add(new Tuple<string, string>("Content-Type", contentHeaders.RCH_d5b4c4e14bd6499d8da0497d4414dd4f != null ? contentHeaders.RCH_d5b4c4e14bd6499d8da0497d4414dd4f.ToString() : String.Empty));
+			content_headers.Add(new Tuple<string, string>("Content-Type", contentHeaders.ContentType != null ? contentHeaders.ContentType.ToString() : String.Empty));
 			
 			
 			string path = "/api/v5/domains/{domain}/authenticate"
@@ -79,8 +79,8 @@ namespace NovaCura.Connector.Generated.Rest
 			};
 			var r = request;
 			
-			var _rr = new GetAuthTokenForUserOutput();
-			var content = input0508E54615D24A39B4150566747A9AE6;
+			var output = new GetAuthTokenForUserOutput();
+			var content = parameter_login;
 			var _responseMessage = connector.Post(r, content);
 			
 			
@@ -91,7 +91,7 @@ namespace NovaCura.Connector.Generated.Rest
 				case 200:
 					try
 					{
-						_rr.Response_200 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Session>(r, _responseMessage);
+						output.Response_200 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Session>(r, _responseMessage);
 						exceptions.Clear();
 					}
 					catch (Exception ex)
@@ -103,7 +103,7 @@ namespace NovaCura.Connector.Generated.Rest
 				case 401:
 					try
 					{
-						_rr.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
+						output.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
 						exceptions.Clear();
 					}
 					catch (Exception ex)
@@ -116,10 +116,10 @@ namespace NovaCura.Connector.Generated.Rest
 			if (exceptions.Any())
 				throw new AggregateException("Failed to parse response", exceptions);
 			
-			_rr.HttpStatusCode = (int) _responseMessage.StatusCode;
-			_rr.ReasonPhrase = _responseMessage.ReasonPhrase;
-			_rr.AllHeaders = _responseMessage.Headers.ToString();
-			return _rr;
+			output.HttpStatusCode = (int) _responseMessage.StatusCode;
+			output.ReasonPhrase = _responseMessage.ReasonPhrase;
+			output.AllHeaders = _responseMessage.Headers.ToString();
+			return output;
 		}
 		
 		[Description("")]
@@ -172,7 +172,7 @@ namespace NovaCura.Connector.Generated.Rest
 			};
 			var r = request;
 			
-			var _rr = new InvalidateCurrentSessionOutput();
+			var output = new InvalidateCurrentSessionOutput();
 			object content = null;
 			var _responseMessage = connector.Post(r, content);
 			
@@ -184,7 +184,7 @@ namespace NovaCura.Connector.Generated.Rest
 				case 401:
 					try
 					{
-						_rr.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
+						output.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
 						exceptions.Clear();
 					}
 					catch (Exception ex)
@@ -197,10 +197,10 @@ namespace NovaCura.Connector.Generated.Rest
 			if (exceptions.Any())
 				throw new AggregateException("Failed to parse response", exceptions);
 			
-			_rr.HttpStatusCode = (int) _responseMessage.StatusCode;
-			_rr.ReasonPhrase = _responseMessage.ReasonPhrase;
-			_rr.AllHeaders = _responseMessage.Headers.ToString();
-			return _rr;
+			output.HttpStatusCode = (int) _responseMessage.StatusCode;
+			output.ReasonPhrase = _responseMessage.ReasonPhrase;
+			output.AllHeaders = _responseMessage.Headers.ToString();
+			return output;
 		}
 		
 		[DisplayName("List all teams on domain")]
@@ -220,8 +220,8 @@ namespace NovaCura.Connector.Generated.Rest
 			List<Tuple<string,string>> headers = new List<Tuple<string,string>>();
 			List<Tuple<string,string>> content_headers = new List<Tuple<string,string>>();
 			List<Tuple<string,string>> custom_headers = new List<Tuple<string,string>>();
-			ListAllTeamsOnDomainHeaders headersLibrary = new ListAllTeamsOnDomainHeaders();
-			headers.Add(new Tuple<string, string>("Accept", headersLibrary.RCH_1b2be64633aa4397a2ed1982355a2b09 != null ? headersLibrary.RCH_1b2be64633aa4397a2ed1982355a2b09.ToString() : String.Empty));
+			ListAllTeamsOnDomainHeaders httpHeaders = new ListAllTeamsOnDomainHeaders();
+			headers.Add(new Tuple<string, string>("Accept", httpHeaders.Accept != null ? httpHeaders.Accept.ToString() : String.Empty));
 			custom_headers.Add(new Tuple<string, string>("Auth-Token", parameter_Auth_Token.ToString()));
 			
 			string path = "/api/v5/domains/{domain}/teams"
@@ -255,7 +255,7 @@ namespace NovaCura.Connector.Generated.Rest
 			};
 			var r = request;
 			
-			var _rr = new ListAllTeamsOnDomainOutput();
+			var output = new ListAllTeamsOnDomainOutput();
 			var _responseMessage = connector.Get(r);
 			
 			
@@ -266,7 +266,7 @@ namespace NovaCura.Connector.Generated.Rest
 				case 200:
 					try
 					{
-						_rr.Response_200 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Team[]>(r, _responseMessage);
+						output.Response_200 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Team[]>(r, _responseMessage);
 						exceptions.Clear();
 					}
 					catch (Exception ex)
@@ -278,7 +278,7 @@ namespace NovaCura.Connector.Generated.Rest
 				case 401:
 					try
 					{
-						_rr.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
+						output.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
 						exceptions.Clear();
 					}
 					catch (Exception ex)
@@ -291,10 +291,10 @@ namespace NovaCura.Connector.Generated.Rest
 			if (exceptions.Any())
 				throw new AggregateException("Failed to parse response", exceptions);
 			
-			_rr.HttpStatusCode = (int) _responseMessage.StatusCode;
-			_rr.ReasonPhrase = _responseMessage.ReasonPhrase;
-			_rr.AllHeaders = _responseMessage.Headers.ToString();
-			return _rr;
+			output.HttpStatusCode = (int) _responseMessage.StatusCode;
+			output.ReasonPhrase = _responseMessage.ReasonPhrase;
+			output.AllHeaders = _responseMessage.Headers.ToString();
+			return output;
 		}
 		
 		[ApiMethod]
@@ -351,7 +351,7 @@ namespace NovaCura.Connector.Generated.Rest
 			};
 			var r = request;
 			
-			var _rr = new ListAllTeamsForUserOutput();
+			var output = new ListAllTeamsForUserOutput();
 			var _responseMessage = connector.Get(r);
 			
 			
@@ -362,7 +362,7 @@ namespace NovaCura.Connector.Generated.Rest
 				case 200:
 					try
 					{
-						_rr.Response_200 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Team[]>(r, _responseMessage);
+						output.Response_200 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Team[]>(r, _responseMessage);
 						exceptions.Clear();
 					}
 					catch (Exception ex)
@@ -374,7 +374,7 @@ namespace NovaCura.Connector.Generated.Rest
 				case 401:
 					try
 					{
-						_rr.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
+						output.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
 						exceptions.Clear();
 					}
 					catch (Exception ex)
@@ -387,10 +387,10 @@ namespace NovaCura.Connector.Generated.Rest
 			if (exceptions.Any())
 				throw new AggregateException("Failed to parse response", exceptions);
 			
-			_rr.HttpStatusCode = (int) _responseMessage.StatusCode;
-			_rr.ReasonPhrase = _responseMessage.ReasonPhrase;
-			_rr.AllHeaders = _responseMessage.Headers.ToString();
-			return _rr;
+			output.HttpStatusCode = (int) _responseMessage.StatusCode;
+			output.ReasonPhrase = _responseMessage.ReasonPhrase;
+			output.AllHeaders = _responseMessage.Headers.ToString();
+			return output;
 		}
 		
 		[Description("")]
@@ -447,7 +447,7 @@ namespace NovaCura.Connector.Generated.Rest
 			};
 			var r = request;
 			
-			var _rr = new ListAllUsersInATeamOutput();
+			var output = new ListAllUsersInATeamOutput();
 			var _responseMessage = connector.Get(r);
 			
 			
@@ -458,7 +458,7 @@ namespace NovaCura.Connector.Generated.Rest
 				case 200:
 					try
 					{
-						_rr.Response_200 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_User[]>(r, _responseMessage);
+						output.Response_200 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_User[]>(r, _responseMessage);
 						exceptions.Clear();
 					}
 					catch (Exception ex)
@@ -470,7 +470,7 @@ namespace NovaCura.Connector.Generated.Rest
 				case 401:
 					try
 					{
-						_rr.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
+						output.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
 						exceptions.Clear();
 					}
 					catch (Exception ex)
@@ -483,10 +483,10 @@ namespace NovaCura.Connector.Generated.Rest
 			if (exceptions.Any())
 				throw new AggregateException("Failed to parse response", exceptions);
 			
-			_rr.HttpStatusCode = (int) _responseMessage.StatusCode;
-			_rr.ReasonPhrase = _responseMessage.ReasonPhrase;
-			_rr.AllHeaders = _responseMessage.Headers.ToString();
-			return _rr;
+			output.HttpStatusCode = (int) _responseMessage.StatusCode;
+			output.ReasonPhrase = _responseMessage.ReasonPhrase;
+			output.AllHeaders = _responseMessage.Headers.ToString();
+			return output;
 		}
 		
 		[ApiMethod]
@@ -547,7 +547,7 @@ namespace NovaCura.Connector.Generated.Rest
 			};
 			var r = request;
 			
-			var _rr = new SearchForUserByEmailOutput();
+			var output = new SearchForUserByEmailOutput();
 			var _responseMessage = connector.Get(r);
 			
 			
@@ -558,7 +558,7 @@ namespace NovaCura.Connector.Generated.Rest
 				case 200:
 					try
 					{
-						_rr.Response_200 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_User>(r, _responseMessage);
+						output.Response_200 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_User>(r, _responseMessage);
 						exceptions.Clear();
 					}
 					catch (Exception ex)
@@ -570,7 +570,7 @@ namespace NovaCura.Connector.Generated.Rest
 				case 401:
 					try
 					{
-						_rr.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
+						output.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
 						exceptions.Clear();
 					}
 					catch (Exception ex)
@@ -582,7 +582,7 @@ namespace NovaCura.Connector.Generated.Rest
 				case 400:
 					try
 					{
-						_rr.Response_400 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
+						output.Response_400 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
 						exceptions.Clear();
 					}
 					catch (Exception ex)
@@ -595,10 +595,10 @@ namespace NovaCura.Connector.Generated.Rest
 			if (exceptions.Any())
 				throw new AggregateException("Failed to parse response", exceptions);
 			
-			_rr.HttpStatusCode = (int) _responseMessage.StatusCode;
-			_rr.ReasonPhrase = _responseMessage.ReasonPhrase;
-			_rr.AllHeaders = _responseMessage.Headers.ToString();
-			return _rr;
+			output.HttpStatusCode = (int) _responseMessage.StatusCode;
+			output.ReasonPhrase = _responseMessage.ReasonPhrase;
+			output.AllHeaders = _responseMessage.Headers.ToString();
+			return output;
 		}
 		
 	}

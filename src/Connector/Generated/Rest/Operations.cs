@@ -556,12 +556,12 @@ namespace NovaCura.Connector.Generated.Rest
 	    [DefaultValue("application/json")]
 	    [DisplayName(@"Accept")]
 
-    	public string RCH_1b2be64633aa4397a2ed1982355a2b09
+    	public string Accept
     	{
-    		get { return RCH_1b2be64633aa4397a2ed1982355a2b09_backingField; }
+    		get { return Accept_backingField; }
     	}
 
-    	private string RCH_1b2be64633aa4397a2ed1982355a2b09_backingField = (string) Convert.ChangeType("application/json", typeof(string));
+    	private string Accept_backingField = (string) Convert.ChangeType("application/json", typeof(string));
 
 	}
     
@@ -578,12 +578,12 @@ namespace NovaCura.Connector.Generated.Rest
 	    [DefaultValue("application/json")]
 	    [DisplayName(@"Content-Type")]
 
-    	public string RCH_d5b4c4e14bd6499d8da0497d4414dd4f
+    	public string ContentType
     	{
-    		get { return RCH_d5b4c4e14bd6499d8da0497d4414dd4f_backingField; }
+    		get { return ContentType_backingField; }
     	}
 
-    	private string RCH_d5b4c4e14bd6499d8da0497d4414dd4f_backingField = (string) Convert.ChangeType("application/json", typeof(string));
+    	private string ContentType_backingField = (string) Convert.ChangeType("application/json", typeof(string));
 
 	}
     
