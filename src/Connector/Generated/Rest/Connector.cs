@@ -68,7 +68,7 @@ namespace NovaCura.Connector.Generated.Rest
 				CustomHeaders = custom_headers,
 				OverrideResponseContentType = "",
 				ContentType = "application/json",
-				ContentEncoding = Encoding.GetEncoding(0xFDE9),
+				ContentEncoding = Encoding.UTF8,
 				OperationSecurityConfigurations = opSecurity,
 			};
 			
@@ -77,11 +77,9 @@ namespace NovaCura.Connector.Generated.Rest
 				UseXmlSerializer = false,
 				OmitXmlDeclaration = false,
 			};
-			var r = request;
 			
 			var output = new GetAuthTokenForUserOutput();
-			var content = parameter_login;
-			var _responseMessage = connector.Post(r, content);
+			var _responseMessage = connector.Post(request, parameter_login);
 			
 			
 			var exceptions = new List<Exception>();
@@ -91,7 +89,7 @@ namespace NovaCura.Connector.Generated.Rest
 				case 200:
 					try
 					{
-						output.Response_200 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Session>(r, _responseMessage);
+						output.Response_200 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Session>(request, _responseMessage);
 						exceptions.Clear();
 					}
 					catch (Exception ex)
@@ -103,7 +101,7 @@ namespace NovaCura.Connector.Generated.Rest
 				case 401:
 					try
 					{
-						output.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
+						output.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(request, _responseMessage);
 						exceptions.Clear();
 					}
 					catch (Exception ex)
@@ -161,7 +159,7 @@ namespace NovaCura.Connector.Generated.Rest
 				CustomHeaders = custom_headers,
 				OverrideResponseContentType = "",
 				ContentType = "",
-				ContentEncoding = Encoding.GetEncoding(0xFDE9),
+				ContentEncoding = Encoding.UTF8,
 				OperationSecurityConfigurations = opSecurity,
 			};
 			
@@ -170,11 +168,10 @@ namespace NovaCura.Connector.Generated.Rest
 				UseXmlSerializer = false,
 				OmitXmlDeclaration = false,
 			};
-			var r = request;
 			
 			var output = new InvalidateCurrentSessionOutput();
 			object content = null;
-			var _responseMessage = connector.Post(r, content);
+			var _responseMessage = connector.Post(request, content);
 			
 			
 			var exceptions = new List<Exception>();
@@ -184,7 +181,7 @@ namespace NovaCura.Connector.Generated.Rest
 				case 401:
 					try
 					{
-						output.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
+						output.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(request, _responseMessage);
 						exceptions.Clear();
 					}
 					catch (Exception ex)
@@ -244,7 +241,7 @@ namespace NovaCura.Connector.Generated.Rest
 				CustomHeaders = custom_headers,
 				OverrideResponseContentType = "",
 				ContentType = "",
-				ContentEncoding = Encoding.GetEncoding(0xFDE9),
+				ContentEncoding = Encoding.UTF8,
 				OperationSecurityConfigurations = opSecurity,
 			};
 			
@@ -253,10 +250,9 @@ namespace NovaCura.Connector.Generated.Rest
 				UseXmlSerializer = false,
 				OmitXmlDeclaration = false,
 			};
-			var r = request;
 			
 			var output = new ListAllTeamsOnDomainOutput();
-			var _responseMessage = connector.Get(r);
+			var _responseMessage = connector.Get(request);
 			
 			
 			var exceptions = new List<Exception>();
@@ -266,7 +262,7 @@ namespace NovaCura.Connector.Generated.Rest
 				case 200:
 					try
 					{
-						output.Response_200 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Team[]>(r, _responseMessage);
+						output.Response_200 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Team[]>(request, _responseMessage);
 						exceptions.Clear();
 					}
 					catch (Exception ex)
@@ -278,7 +274,7 @@ namespace NovaCura.Connector.Generated.Rest
 				case 401:
 					try
 					{
-						output.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
+						output.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(request, _responseMessage);
 						exceptions.Clear();
 					}
 					catch (Exception ex)
@@ -340,7 +336,7 @@ namespace NovaCura.Connector.Generated.Rest
 				CustomHeaders = custom_headers,
 				OverrideResponseContentType = "",
 				ContentType = "",
-				ContentEncoding = Encoding.GetEncoding(0xFDE9),
+				ContentEncoding = Encoding.UTF8,
 				OperationSecurityConfigurations = opSecurity,
 			};
 			
@@ -349,10 +345,9 @@ namespace NovaCura.Connector.Generated.Rest
 				UseXmlSerializer = false,
 				OmitXmlDeclaration = false,
 			};
-			var r = request;
 			
 			var output = new ListAllTeamsForUserOutput();
-			var _responseMessage = connector.Get(r);
+			var _responseMessage = connector.Get(request);
 			
 			
 			var exceptions = new List<Exception>();
@@ -362,7 +357,7 @@ namespace NovaCura.Connector.Generated.Rest
 				case 200:
 					try
 					{
-						output.Response_200 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Team[]>(r, _responseMessage);
+						output.Response_200 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Team[]>(request, _responseMessage);
 						exceptions.Clear();
 					}
 					catch (Exception ex)
@@ -374,7 +369,7 @@ namespace NovaCura.Connector.Generated.Rest
 				case 401:
 					try
 					{
-						output.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
+						output.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(request, _responseMessage);
 						exceptions.Clear();
 					}
 					catch (Exception ex)
@@ -436,7 +431,7 @@ namespace NovaCura.Connector.Generated.Rest
 				CustomHeaders = custom_headers,
 				OverrideResponseContentType = "",
 				ContentType = "",
-				ContentEncoding = Encoding.GetEncoding(0xFDE9),
+				ContentEncoding = Encoding.UTF8,
 				OperationSecurityConfigurations = opSecurity,
 			};
 			
@@ -445,10 +440,9 @@ namespace NovaCura.Connector.Generated.Rest
 				UseXmlSerializer = false,
 				OmitXmlDeclaration = false,
 			};
-			var r = request;
 			
 			var output = new ListAllUsersInATeamOutput();
-			var _responseMessage = connector.Get(r);
+			var _responseMessage = connector.Get(request);
 			
 			
 			var exceptions = new List<Exception>();
@@ -458,7 +452,7 @@ namespace NovaCura.Connector.Generated.Rest
 				case 200:
 					try
 					{
-						output.Response_200 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_User[]>(r, _responseMessage);
+						output.Response_200 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_User[]>(request, _responseMessage);
 						exceptions.Clear();
 					}
 					catch (Exception ex)
@@ -470,7 +464,7 @@ namespace NovaCura.Connector.Generated.Rest
 				case 401:
 					try
 					{
-						output.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
+						output.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(request, _responseMessage);
 						exceptions.Clear();
 					}
 					catch (Exception ex)
@@ -536,7 +530,7 @@ namespace NovaCura.Connector.Generated.Rest
 				CustomHeaders = custom_headers,
 				OverrideResponseContentType = "",
 				ContentType = "",
-				ContentEncoding = Encoding.GetEncoding(0xFDE9),
+				ContentEncoding = Encoding.UTF8,
 				OperationSecurityConfigurations = opSecurity,
 			};
 			
@@ -545,10 +539,9 @@ namespace NovaCura.Connector.Generated.Rest
 				UseXmlSerializer = false,
 				OmitXmlDeclaration = false,
 			};
-			var r = request;
 			
 			var output = new SearchForUserByEmailOutput();
-			var _responseMessage = connector.Get(r);
+			var _responseMessage = connector.Get(request);
 			
 			
 			var exceptions = new List<Exception>();
@@ -558,7 +551,7 @@ namespace NovaCura.Connector.Generated.Rest
 				case 200:
 					try
 					{
-						output.Response_200 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_User>(r, _responseMessage);
+						output.Response_200 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_User>(request, _responseMessage);
 						exceptions.Clear();
 					}
 					catch (Exception ex)
@@ -570,7 +563,7 @@ namespace NovaCura.Connector.Generated.Rest
 				case 401:
 					try
 					{
-						output.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
+						output.Response_401 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(request, _responseMessage);
 						exceptions.Clear();
 					}
 					catch (Exception ex)
@@ -582,7 +575,7 @@ namespace NovaCura.Connector.Generated.Rest
 				case 400:
 					try
 					{
-						output.Response_400 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(r, _responseMessage);
+						output.Response_400 = connector.ParseResponse<NovaCura.Connector.Generated.Rest.Model.Model_Error_response>(request, _responseMessage);
 						exceptions.Clear();
 					}
 					catch (Exception ex)

@@ -561,7 +561,7 @@ namespace NovaCura.Connector.Generated.Rest
     		get { return Accept_backingField; }
     	}
 
-    	private string Accept_backingField = (string) Convert.ChangeType("application/json", typeof(string));
+    	private string Accept_backingField = "application/json";
 
 	}
     
@@ -583,7 +583,7 @@ namespace NovaCura.Connector.Generated.Rest
     		get { return ContentType_backingField; }
     	}
 
-    	private string ContentType_backingField = (string) Convert.ChangeType("application/json", typeof(string));
+    	private string ContentType_backingField = "application/json";
 
 	}
     
